@@ -294,6 +294,8 @@ namespace xCheck
 					{
 						abortFile.WriteLine("Die!");
 					}
+					// The closed dialog has no window left, so the exit handler must not touch it.
+					progress = null;
 				}
 			}
 			catch (Exception)
