@@ -15,14 +15,15 @@ namespace xCheck.Tests
 				form.Show();
 				Ui.Get<TabControl>(form, "tabControl").SelectedTab = Ui.Get<TabPage>(form, "tabPage_Netlists");
 
-				foreach(string button in new[] { "btnSchematic", "btnPCB", "btnCancel" })
+				Func<string, object> choose = delegate(string button)
 				{
 					Ui.WhenShown<dialog_ChooseNetlist>(choice => Ui.Get<Button>(choice, button).PerformClick());
-					object box = Ui.Call(form, "selectOutputBox");
-					if(button == "btnSchematic") Assert.Same(Ui.Get<WebBrowser>(form, "box_SchemNet"), box);
-					if(button == "btnPCB") Assert.Same(Ui.Get<WebBrowser>(form, "box_PCBnet"), box);
-					if(button == "btnCancel") Assert.Null(box);
-				}
+					return Ui.Call(form, "selectOutputBox");
+				};
+
+				Assert.Same(Ui.Get<WebBrowser>(form, "box_SchemNet"), choose("btnSchematic"));
+				Assert.Same(Ui.Get<WebBrowser>(form, "box_PCBnet"), choose("btnPCB"));
+				Assert.Null(choose("btnCancel"));
 			});
 		}
 

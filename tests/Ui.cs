@@ -54,6 +54,8 @@ namespace xCheck.Tests
 					{
 						foreach(Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
 						if(failure != null) error = failure;
+						try { Directory.Delete(AppData, true); }
+						catch(IOException) { }
 						done.Set();
 					}
 				});
