@@ -76,10 +76,10 @@ namespace xCheck.Tests
 			return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
 		}
 
-		/// <summary>Pumps messages until the condition holds</summary>
-		public static void WaitUntil(Func<bool> condition, int seconds = 20)
+		/// <summary>Pumps messages until the condition holds, for 20 seconds at most</summary>
+		public static void WaitUntil(Func<bool> condition)
 		{
-			DateTime end = DateTime.Now.AddSeconds(seconds);
+			DateTime end = DateTime.Now.AddSeconds(20);
 			while(!condition())
 			{
 				if(DateTime.Now > end) throw new TimeoutException("condition not met");
