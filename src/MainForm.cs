@@ -101,11 +101,14 @@ namespace xCheck
 		/// </summary>
 		public static void SetControlPropertyThreadSafe(Control control, string propertyName, object propertyValue)
 		{
-			if(control.InvokeRequired)
+			// The form decides: a control with no window of its own yet has no thread to ask,
+			// and setting it from here would create its window on this thread.
+			Control owner = control.TopLevelControl ?? control;
+			if(owner.InvokeRequired)
 			{ 
-				// Invoke runs the call on the control's UI thread and blocks the caller until the
+				// Invoke runs the call on the form's UI thread and blocks the caller until the
 				// property is set there, so values are applied in call order.
-				control.Invoke(new SetControlPropertyThreadSafeDelegate(SetControlPropertyThreadSafe), new object[] { control, propertyName, propertyValue });
+				owner.Invoke(new SetControlPropertyThreadSafeDelegate(SetControlPropertyThreadSafe), new object[] { control, propertyName, propertyValue });
 			}
 			else
 			{

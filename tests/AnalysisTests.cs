@@ -24,7 +24,13 @@ namespace xCheck.Tests
 		/// <summary>Clicks a button, passing the nag screen, and returns when the progress dialog has closed</summary>
 		void Click(string button)
 		{
-			Ui.WhenShown<DonateDialog>(nag => nag.DialogResult = DialogResult.Cancel);
+			Ui.WhenShown<DonateDialog>(delegate(DonateDialog nag)
+			{
+				// From the second use on the nag waits before its buttons work.
+				Button later = Ui.Get<Button>(nag, "btnLater");
+				Ui.WaitUntil(() => later.Enabled);
+				later.PerformClick();
+			});
 			Field<Button>(button).PerformClick();
 		}
 
@@ -54,6 +60,12 @@ namespace xCheck.Tests
 				Assert.False(Field<PictureBox>("icon_Okay").Visible);
 				Assert.Same(Field<TabPage>("tabPage_Schem"), Field<TabControl>("tabControl").SelectedTab);
 				Assert.True(ButtonsEnabled());
+
+				// A second run in the same window reports its result too.
+				Click("btn_CheckSchematic");
+
+				Assert.Equal("Warnings Issued: 1 schematic warning", Ui.NextMessageBox());
+				Assert.True(Field<PictureBox>("icon_Warning").Visible);
 			});
 		}
 
@@ -121,7 +133,13 @@ namespace xCheck.Tests
 			{
 				StartForm();
 				Field<TextBox>("txtbox_SchemFile").Text = Ui.WriteFile("board.sch", Schematic);
-				Ui.WhenShown<ProgressDialog>(progress => progress.CancelButton.PerformClick());
+				// Cancel is pressed once the engine has begun: it writes the stats after clearing a
+				// stale abort file.
+				Ui.WhenShown<ProgressDialog>(delegate(ProgressDialog progress)
+				{
+					Ui.WaitUntil(() => File.Exists(Ui.AppFile("_output_pcb.stt")));
+					progress.CancelButton.PerformClick();
+				});
 
 				Click("btn_CheckSchematic");
 
