@@ -70,8 +70,7 @@ namespace xCheck
 			mySettingsFilename = Path.Combine(myAppDataPath, "settings.xml");
 			myOutputRootFile = Path.Combine(myAppDataPath,"_output");
 			// This is the current directory at startup, not the folder of the executable. The
-			// engine, the documentation and the drive used for the registration code are all taken
-			// from it.
+			// drive used for the registration code is taken from it.
 			myProgPath = Environment.CurrentDirectory;
 			
 			//Set up directory if needeed
@@ -243,8 +242,8 @@ namespace xCheck
 				//Clean up old processes if needed
 				DestroyExecutingProcess();
 
-				//Figure out the engine
-				workingFolder = myProgPath;
+				//Figure out the engine, it lies beside the executable
+				workingFolder = AppDomain.CurrentDomain.BaseDirectory;
 				executableNamepath = Path.Combine(workingFolder, "Xengine.exe");
 				
 				//Put together the argument string
@@ -732,7 +731,7 @@ namespace xCheck
 			Process process = new Process();
 			process.EnableRaisingEvents = false;
 			// The path is quoted and opened through the file association for its extension.
-			string fname = "\"" + myProgPath + "\\xCheck_documentation.pdf\"";
+			string fname = "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "xCheck_documentation.pdf") + "\"";
 			
 			//Document should be in same path as executable
 			Process.Start(fname);

@@ -13,8 +13,8 @@ using Xunit;
 namespace xCheck.Tests
 {
 	/// <summary>
-	/// Runs every test on one UI thread, with the program's app data in a fresh folder and the
-	/// build output (where Xengine.exe lies) as the start folder, as README's start command has it.
+	/// Runs every test on one UI thread, with the program's app data in a fresh folder and a start
+	/// folder other than the build output, where the program and Xengine.exe lie.
 	/// </summary>
 	static class Ui
 	{
@@ -45,7 +45,7 @@ namespace xCheck.Tests
 					{
 						AppData = Path.Combine(Path.GetTempPath(), "xCheckTest" + Guid.NewGuid().ToString("N"));
 						Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", AppData);
-						Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+						Environment.CurrentDirectory = Path.GetTempPath();
 						failure = null;
 						body();
 					}
