@@ -300,9 +300,14 @@ namespace xCheck
 					progress = null;
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
-			
+				//The engine did not start, so no exit handler gives the buttons back
+				btn_DoVerify.Enabled = true;
+				btn_DoDRC.Enabled = true;
+				btn_CheckSchematic.Enabled = true;
+				
+				MessageBox.Show(ex.Message,"Analysis Failed",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
 		}
 		

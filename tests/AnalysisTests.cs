@@ -150,7 +150,7 @@ namespace xCheck.Tests
 		}
 
 		[Fact]
-		public void MissingPcbFileEndsWithEngineMessage()
+		public void MissingPcbFileOrEngineEndsWithMessage()
 		{
 			Ui.Run(delegate
 			{
@@ -161,6 +161,24 @@ namespace xCheck.Tests
 				Click("btn_DoVerify");
 
 				Assert.Equal("Analysis Failed: PCB file not found", Ui.NextMessageBox());
+
+				// With no engine beside the program the run fails at once and the buttons come back.
+				string engine = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Xengine.exe");
+				string aside = Path.Combine(Ui.AppData, "Xengine.exe");
+				File.Move(engine, aside);
+				try
+				{
+					Ui.WaitUntil(ButtonsEnabled);
+					string message = null;
+					Ui.WhenMessageBox(text => message = text);
+					Click("btn_CheckSchematic");
+					Assert.StartsWith("Analysis Failed: ", message);
+					Assert.True(ButtonsEnabled());
+				}
+				finally
+				{
+					File.Move(aside, engine);
+				}
 			});
 		}
 
