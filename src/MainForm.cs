@@ -457,6 +457,10 @@ namespace xCheck
 			//Sleep for a second to catch any file i/o race conditions
 			Thread.Sleep(1000);
 
+			//A run that was killed or replaced by a newer one meanwhile is not reported
+			if(sender != runningProcess) return;
+			int exitCode = runningProcess.ExitCode;
+
 			//Kill the progress dialog if not dead
 			if(progress != null)
 			{
@@ -477,7 +481,7 @@ namespace xCheck
 			// Exit codes 0 and 30 both mean reports were produced, so they are loaded; 0 shows the
 			// OK icon and 30 the warning icon. Every other code skips report loading and ends in a
 			// message box.
-			if((runningProcess.ExitCode == 0) || (runningProcess.ExitCode == 30))
+			if((exitCode == 0) || (exitCode == 30))
 			{
 				//Load up the results
 				SuckInFileHTML(box_BOM,   "_schem_bom.html");
@@ -488,7 +492,7 @@ namespace xCheck
 				SuckInFileHTML(box_Schem,"_schem_chk.html");
 				
 				//Show icon to indicate success
-				if(runningProcess.ExitCode == 0)
+				if(exitCode == 0)
 				{
 					SetControlPropertyThreadSafe(icon_Okay,"Visible",true);
 				}
@@ -505,7 +509,7 @@ namespace xCheck
 				string errorString;
 				
 				//Some error happened
-				switch (runningProcess.ExitCode)
+				switch (exitCode)
 				{
 					case 1:
 						errorString = "Xengine missing";
@@ -568,7 +572,7 @@ namespace xCheck
 						break;
 
 					default:
-						errorString = "Unknown error: " + runningProcess.ExitCode;
+						errorString = "Unknown error: " + exitCode;
 						break;
 				}
 

@@ -190,9 +190,11 @@ namespace xCheck.Tests
 				StartForm();
 				Field<TextBox>("txtbox_SchemFile").Text = Ui.WriteFile("board.sch", Schematic);
 				bool closedDuringRun = false;
+				Process engine = null;
 				Ui.WhenShown<ProgressDialog>(delegate(ProgressDialog progress)
 				{
-					closedDuringRun = !Field<Process>("runningProcess").HasExited;
+					engine = Field<Process>("runningProcess");
+					closedDuringRun = !engine.HasExited;
 					// Under Mono a window disabled by a modal dialog ignores Close, so the test raises
 					// the closing event as closing the window from outside does, then ends the dialog
 					// as the program's exit would.
@@ -208,6 +210,9 @@ namespace xCheck.Tests
 				DateTime end = DateTime.Now.AddSeconds(4);
 				Ui.WaitUntil(() => DateTime.Now > end);
 				Assert.False(File.Exists(Ui.AppFile("_output_analysis.res")));
+
+				// The killed engine's exit, raised late as Windows may, reports nothing.
+				Ui.Call(form, "myProcessExited", engine, EventArgs.Empty);
 			});
 		}
 	}
