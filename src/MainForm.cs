@@ -595,9 +595,9 @@ namespace xCheck
 		/// </summary>
 		void openFileDialog1_FileOk(object sender, CancelEventArgs e)
 		{
-			// The target box is chosen by a case-sensitive ".pcb" ending, so any other name,
-			// including one ending in ".PCB", goes to the schematic box.
-			if(openFileDialog1.FileName.EndsWith(".pcb"))
+			// The target box is chosen by a ".pcb" ending in any case, so any other name goes to
+			// the schematic box.
+			if(openFileDialog1.FileName.EndsWith(".pcb", StringComparison.OrdinalIgnoreCase))
 			{
 				txtBox_pcbfile.Text = openFileDialog1.FileName;
 				

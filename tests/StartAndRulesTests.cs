@@ -79,6 +79,11 @@ namespace xCheck.Tests
 
 				Assert.Equal("/designs/board.pcb", Ui.Get<TextBox>(form, "txtBox_pcbfile").Text);
 				Assert.Equal("/designs/board.sch", Ui.Get<TextBox>(form, "txtbox_SchemFile").Text);
+
+				dialog.FileName = "/designs/OTHER.PCB";
+				Ui.Call(form, "openFileDialog1_FileOk", dialog, new CancelEventArgs());
+				Assert.Equal("/designs/OTHER.PCB", Ui.Get<TextBox>(form, "txtBox_pcbfile").Text);
+				Assert.Equal("/designs/board.sch", Ui.Get<TextBox>(form, "txtbox_SchemFile").Text);
 			});
 		}
 	}
