@@ -706,11 +706,13 @@ namespace xCheck
 					// Returning with HasMorePages set to true makes the print system call this
 					// handler again for the next page.
 					e.HasMorePages = true;
+					br.Dispose();
 					return;
 				}
 			}
 			
 			//Reset for next run
+			br.Dispose();
 			linesPrinted = 0;
 			e.HasMorePages = false;
 		}
@@ -770,7 +772,7 @@ namespace xCheck
 				copyText = tabBreaks.Replace(copyText,"\n");
 				copyText = copyText.Replace("</td>","\t");
 				copyText = copyText.Replace("</th>","\t");
-				copyText = copyText.Replace("&nbsp","  ");
+				copyText = copyText.Replace("&nbsp;","  ");
 				// Only tags made of letters, digits, '/', '=', spaces and double quotes are
 				// removed. Tags containing other characters stay in the copied text.
 				Regex delHTML = new Regex("<[a-zA-Z0-9/= \"]*>");
@@ -1247,11 +1249,11 @@ namespace xCheck
 				   (drc_errors > 0)||
 				   (schem_errors > 0))
 				{
-					// Error counts choose the "Problems Detected" title. shortCnt is in neither
-					// test, so verification warnings on their own raise no message box.
+					// Error counts choose the "Problems Detected" title, warning counts alone
+					// "Warnings Issued".
 					MessageBox.Show(updateString,"Problems Detected",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				}
-				else if((drc_warnings > 0) || (schem_warnings > 0))
+				else if((shortCnt > 0) || (drc_warnings > 0) || (schem_warnings > 0))
 				{
 					MessageBox.Show(updateString,"Warnings Issued",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				}
